@@ -336,6 +336,7 @@ namespace Torvoza.Wms
             this.selWarehouse_No.TabIndex = 7;
             this.selWarehouse_No.Value = "";
             this.selWarehouse_No.ValueMember = "";
+            this.selWarehouse_No.TextChanged += new System.EventHandler(this.selWarehouse_No_TextChanged);
             // 
             // panel1
             // 
@@ -422,6 +423,7 @@ namespace Torvoza.Wms
             this.txtBoxNo.Name = "txtBoxNo";
             this.txtBoxNo.Size = new System.Drawing.Size(112, 20);
             this.txtBoxNo.TabIndex = 26;
+            this.txtBoxNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBoxNo_KeyDown);
             // 
             // chkCheck
             // 
@@ -556,6 +558,7 @@ namespace Torvoza.Wms
             this.selWarehouse_In.TabIndex = 23;
             this.selWarehouse_In.Value = "";
             this.selWarehouse_In.ValueMember = "";
+            this.selWarehouse_In.TextChanged += new System.EventHandler(this.selWarehouse_In_TextChanged);
             // 
             // selCustomer_ID
             // 

@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Torvoza.Core;
+using Torvoza.Wms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Torvoza.Wms.Tests
+{
+    /// <summary>
+    /// Starts the program through Program.Main on a fresh database and drives its form on the UI
+    /// thread. Modal dialogs are answered, in the order they appear, by the answers queued with
+    /// Answer; a dialog with none queued is closed with its first button. The texts of the message
+    /// boxes shown are kept in Messages.
+    /// </summary>
+    public sealed class AppHarness : IDisposable
+    {
+        private readonly ManualResetEvent _ended = new ManualResetEvent(false);
+        private readonly Queue<Action<Form>> _answers = new Queue<Action<Form>>();
+        private readonly HashSet<Form> _seen = new HashSet<Form>();
+        private System.Windows.Forms.Timer _timer;
+        private Exception _failure;
+
+        public readonly List<string> Messages = new List<string>();
+
+        /// <summary>
+        /// One UI thread runs Program.Main for every test, one run after another: under Mono the
+        /// Windows Forms synchronization context posts to the first thread that used it.
+        /// </summary>
+        private static readonly BlockingCollection<Action> UiWork = StartUiThread();
+
+        private static BlockingCollection<Action> StartUiThread()
+        {
+            BlockingCollection<Action> work = new BlockingCollection<Action>();
+            Thread thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return work;
+        }
+
+        public AppHarness()
+        {
+            File.Delete(DbHelper.DatabaseFile);
+            UiWork.Add(() =>
+            {
+                try { typeof(WMS_DeliveryByDeliveryAdviceForm).Assembly.EntryPoint.Invoke(null, null); }
+                catch (Exception ex) { _failure = ex; }
+                _ended.Set();
+            });
+            WaitFor(() => _failure != null || Application.OpenForms.OfType<WMS_DeliveryByDeliveryAdviceForm>().Any(f => f.IsHandleCreated));
+            if (_failure != null) throw new InvalidOperationException("Program.Main failed", _failure);
+            Form = Application.OpenForms.OfType<WMS_DeliveryByDeliveryAdviceForm>().First();
+            WaitFor(() => Run(() => Get<ComboBoxEdit>("cboType").Properties.Items.Count == 4));
+            Run(() =>
+            {
+                _timer = new System.Windows.Forms.Timer { Interval = 20 };
+                _timer.Tick += (s, e) => AnswerDialogs();
+                _timer.Start();
+            });
+        }
+
+        public WMS_DeliveryByDeliveryAdviceForm Form { get; private set; }
+
+        public T Run<T>(Func<T> func)
+        {
+            return (T)Form.Invoke(func);
+        }
+
+        public void Run(Action action)
+        {
+            Form.Invoke(action);
+        }
+
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                if (DateTime.Now > deadline) throw new TimeoutException();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>A field of the form, such as a control of its Designer file.</summary>
+        public T Get<T>(string name)
+        {
+            for (Type type = Form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(Form);
+            }
+            throw new ArgumentException(name);
+        }
+
+        public ToolStripItem ToolbarItem(string caption)
+        {
+            return Get<ToolStrip>("barNavigation").Items.Cast<ToolStripItem>().First(i => i.Text == caption);
+        }
+
+        /// <summary>Clicks an enabled toolbar item, on the UI thread.</summary>
+        public void Click(string caption)
+        {
+            Run(() =>
+            {
+                ToolStripItem item = ToolbarItem(caption);
+                Assert.True(item.Enabled, caption);
+                item.PerformClick();
+            });
+        }
+
+        public void ClickButton(ButtonEdit edit)
+        {
+            Run(() => edit.Controls.OfType<Button>().First().PerformClick());
+        }
+
+        /// <summary>Presses a key in the editor's text box.</summary>
+        public void Press(BaseEdit edit, Keys key)
+        {
+            Run(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(edit.Controls[0], new object[] { new KeyEventArgs(key) }));
+        }
+
+        public void ChooseType(int index)
+        {
+            Run(() => ((ComboBox)Get<ComboBoxEdit>("cboType").Controls[0]).SelectedIndex = index);
+        }
+
+        public void Answer(DialogResult result)
+        {
+            Answer(f => AllControls(f).OfType<Button>().First(b => b.DialogResult == result).PerformClick());
+        }
+
+        /// <summary>Answers a SelectForm with the row whose column has the value.</summary>
+        public void AnswerPick(string column, string value)
+        {
+            Answer(f =>
+            {
+                DataGridView grid = AllControls(f).OfType<DataGridView>().First();
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column]) == value);
+                grid.CurrentCell = row.Cells[0];
+                AllControls(f).OfType<Button>().First(b => b.Text == "确定").PerformClick();
+            });
+        }
+
+        public void Answer(Action<Form> answer)
+        {
+            lock (_answers) _answers.Enqueue(answer);
+        }
+
+        public static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control ctrl in parent.Controls)
+            {
+                yield return ctrl;
+                foreach (Control child in AllControls(ctrl)) yield return child;
+            }
+        }
+
+        private void AnswerDialogs()
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (!dialog.Modal || !dialog.Visible || !_seen.Add(dialog)) continue;
+                if (dialog is XtraMessageBoxForm)
+                {
+                    lock (Messages) Messages.Add(AllControls(dialog).OfType<Label>().First().Text);
+                }
+                Action<Form> answer = null;
+                lock (_answers) if (_answers.Count > 0) answer = _answers.Dequeue();
+                if (answer != null) answer(dialog);
+                else AllControls(dialog).OfType<Button>().First().PerformClick();
+            }
+        }
+
+        public static DataTable Query(string sql, params object[] values)
+        {
+            return DbHelper.Query("Result", sql, values);
+        }
+
+        public void Dispose()
+        {
+            if (!_ended.WaitOne(0))
+            {
+                Run(() => { _timer.Dispose(); Form.Close(); });
+            }
+            _ended.WaitOne(10000);
+        }
+    }
+}

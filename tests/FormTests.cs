@@ -1,0 +1,61 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using Torvoza.Controls;
+using Xunit;
+
+namespace Torvoza.Wms.Tests
+{
+    /// <summary>Start, edit, type, cancel, exit, the freight tab and the error handler (issue 2).</summary>
+    public class FormTests
+    {
+        [Fact]
+        public void Start_OpensTheFormInBrowseWithItsListsLoaded()
+        {
+            using (AppHarness app = new AppHarness())
+            {
+                app.Run(() =>
+                {
+                    Assert.Equal("按发货计划发货", app.Form.Text);
+                    Assert.Equal(FormBill.EditStatus.Browse, app.Form.CurrentEditStatus);
+                    Assert.Equal(new[] { "编辑(&E)", "保存(&S)", "撤消(&C)", "退出(&X)" },
+                        app.Get<ToolStrip>("barNavigation").Items.OfType<ToolStripButton>().Select(i => i.Text).ToArray());
+                    Assert.Equal(new[] { true, false, false, true },
+                        app.Get<ToolStrip>("barNavigation").Items.OfType<ToolStripButton>().Select(i => i.Enabled).ToArray());
+                    Assert.Equal("1-发货计划", app.Get<ComboBoxEdit>("cboType").Text);
+                    Assert.Equal("1-发货计划,2-配货单,3-调拨单,4-要货单", string.Join(",", app.Get<ComboBoxEdit>("cboType").Properties.Items.Cast<object>()));
+                    Assert.Equal(3, app.Get<SelectControl>("selWarehouse_No").DataSource.Rows.Count);
+                    Assert.Equal(3, app.Get<SelectControl>("selWarehouse_In").DataSource.Rows.Count);
+                    Assert.Equal(3, app.Get<SelectControl>("selCustomer_ID").DataSource.Rows.Count);
+                    Assert.Equal(2, app.Get<SelectControl>("selSupply").DataSource.Rows.Count);
+                    Assert.True(app.Get<TextEdit>("txtFreightMode").Properties.ReadOnly);
+                });
+            }
+        }
+
+        [Fact]
+        public void Edit_MakesTheFieldsEditableAndTakesTheDateFromTheDatabase()
+        {
+            using (AppHarness app = new AppHarness())
+            {
+                app.Click("编辑(&E)");
+                app.Run(() =>
+                {
+                    Assert.Equal(FormBill.EditStatus.Edit, app.Form.CurrentEditStatus);
+                    Assert.False(app.Get<TextEdit>("txtFreightMode").Properties.ReadOnly);
+                    Assert.False(((TextBox)app.Get<TextEdit>("txtBoxNo").Controls[0]).ReadOnly);
+                    Assert.True(((TextBox)app.Get<TextEdit>("txtBoxCount").Controls[0]).ReadOnly);
+                    Assert.True(app.Get<TextEdit>("txtWeight").Properties.ReadOnly);
+                    Assert.True(app.ToolbarItem("保存(&S)").Enabled);
+                    Assert.True(app.ToolbarItem("撤消(&C)").Enabled);
+                    Assert.False(app.ToolbarItem("编辑(&E)").Enabled);
+                    Assert.Equal(Convert.ToDateTime(AppHarness.Query("SELECT date('now', 'localtime') AS D").Rows[0][0]),
+                        app.Get<DateEdit>("dePlanDate").DateTime);
+                });
+            }
+        }
+    }
+}
