@@ -32,6 +32,9 @@ namespace Torvoza.Wms.Tests
 
         public readonly List<string> Messages = new List<string>();
 
+        /// <summary>How many times the tests have run Program.Main.</summary>
+        public static int Runs;
+
         /// <summary>
         /// One UI thread runs Program.Main for every test, one run after another: under Mono the
         /// Windows Forms synchronization context posts to the first thread that used it.
@@ -51,15 +54,19 @@ namespace Torvoza.Wms.Tests
         public AppHarness()
         {
             File.Delete(DbHelper.DatabaseFile);
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Runs++;
             UiWork.Add(() =>
             {
                 try { typeof(WMS_DeliveryByDeliveryAdviceForm).Assembly.EntryPoint.Invoke(null, null); }
                 catch (Exception ex) { _failure = ex; }
                 _ended.Set();
             });
-            WaitFor(() => _failure != null || Application.OpenForms.OfType<WMS_DeliveryByDeliveryAdviceForm>().Any(f => f.IsHandleCreated));
+            Func<WMS_DeliveryByDeliveryAdviceForm> newForm = () => Application.OpenForms.OfType<WMS_DeliveryByDeliveryAdviceForm>()
+                .FirstOrDefault(f => f.IsHandleCreated && !f.IsDisposed && !before.Contains(f));
+            WaitFor(() => _failure != null || newForm() != null);
             if (_failure != null) throw new InvalidOperationException("Program.Main failed", _failure);
-            Form = Application.OpenForms.OfType<WMS_DeliveryByDeliveryAdviceForm>().First();
+            Form = newForm();
             WaitFor(() => Run(() => Get<ComboBoxEdit>("cboType").Properties.Items.Count == 4));
             Run(() =>
             {
@@ -189,11 +196,9 @@ namespace Torvoza.Wms.Tests
 
         public void Dispose()
         {
-            if (!_ended.WaitOne(0))
-            {
-                Run(() => { _timer.Dispose(); Form.Close(); });
-            }
+            if (!_ended.WaitOne(0)) Run(() => Form.Close());
             _ended.WaitOne(10000);
+            UiWork.Add(() => _timer.Dispose());
         }
     }
 }

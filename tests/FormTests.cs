@@ -57,5 +57,104 @@ namespace Torvoza.Wms.Tests
                 });
             }
         }
+
+        [Fact]
+        public void Type_ShowsItsCounterpartSelectorAndClearsTheInstruction()
+        {
+            using (AppHarness app = new AppHarness())
+            {
+                app.Click("编辑(&E)");
+                string[] selectors = { "selCustomer_ID", "selWarehouse_In", "selSupply" };
+                string[] expected = { "selCustomer_ID", "selCustomer_ID", "selWarehouse_In", "selSupply" };
+                for (int index = 3; index >= 0; index--)
+                {
+                    app.Run(() => app.Get<ButtonEdit>("beWMS_DeliveryAdvice").Text = "X");
+                    app.ChooseType(index);
+                    app.Run(() =>
+                    {
+                        foreach (string name in selectors)
+                        {
+                            Assert.Equal(name == expected[index], app.Get<SelectControl>(name).Visible);
+                        }
+                        Assert.Equal("", app.Get<ButtonEdit>("beWMS_DeliveryAdvice").Text);
+                    });
+                }
+            }
+        }
+
+        [Fact]
+        public void Cancel_ClearsTheFormOnceConfirmed()
+        {
+            using (AppHarness app = new AppHarness())
+            {
+                app.Click("编辑(&E)");
+                app.Run(() => app.Get<TextEdit>("txtFreightMode").Text = "空运");
+                app.Answer(DialogResult.No);
+                app.Click("撤消(&C)");
+                app.Run(() => Assert.Equal("空运", app.Get<TextEdit>("txtFreightMode").Text));
+                Assert.Equal(FormBill.EditStatus.Edit, app.Form.CurrentEditStatus);
+
+                app.Answer(DialogResult.Yes);
+                app.Click("撤消(&C)");
+                app.Run(() =>
+                {
+                    Assert.Equal("", app.Get<TextEdit>("txtFreightMode").Text);
+                    Assert.Equal(FormBill.EditStatus.Browse, app.Form.CurrentEditStatus);
+                    Assert.False(app.ToolbarItem("保存(&S)").Enabled);
+                    Assert.True(app.Get<TextEdit>("txtFreightMode").Properties.ReadOnly);
+                });
+            }
+        }
+
+        [Fact]
+        public void Exit_ClosesTheFormOnlyWhileNoInstructionIsEntered()
+        {
+            using (AppHarness app = new AppHarness())
+            {
+                app.Run(() => app.Get<ButtonEdit>("beWMS_DeliveryAdvice").Text = "DA001");
+                app.Click("退出(&X)");
+                app.Run(() => Assert.True(app.Form.Visible));
+
+                app.Run(() => app.Get<ButtonEdit>("beWMS_DeliveryAdvice").Text = "");
+                app.Click("退出(&X)");
+                AppHarness.WaitFor(() => app.Form.IsDisposed || !app.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void FreightTab_MovesTheFocusToFreightMode()
+        {
+            using (AppHarness app = new AppHarness())
+            {
+                app.Click("编辑(&E)");
+                app.Run(() => app.Get<XtraTabControl>("xtraTabControl1").SelectedTabPageIndex = 1);
+                app.Run(() => Assert.True(app.Get<TextEdit>("txtFreightMode").ContainsFocus));
+            }
+        }
+
+        [Fact]
+        public void UnhandledException_OnTheUiThread_ReachesExceptionManager()
+        {
+            using (AppHarness app = new AppHarness())
+            {
+                app.Run(() => app.Form.Controls.Add(new FaultyControl()));
+                // Each run of Program.Main in this process has subscribed its handler once.
+                AppHarness.WaitFor(() => { lock (app.Messages) return app.Messages.Count(m => m.StartsWith("坏了") && m.Contains("InvalidOperationException")) == AppHarness.Runs; });
+                AppHarness.WaitFor(() => app.Run(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal)));
+            }
+        }
+
+        /// <summary>Throws the first time the message loop has it paint.</summary>
+        private class FaultyControl : Control
+        {
+            private bool _thrown;
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                if (_thrown) return;
+                _thrown = true;
+                throw new InvalidOperationException("坏了");
+            }
+        }
     }
 }
