@@ -8,6 +8,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Torvoza.Controls;
 using Torvoza.Core;
 using Torvoza.Wms;
 using Xunit;
@@ -29,6 +31,7 @@ namespace Torvoza.Wms.Tests
         private readonly HashSet<Form> _seen = new HashSet<Form>();
         private System.Windows.Forms.Timer _timer;
         private Exception _failure;
+        private Exception _answerFailure;
 
         public readonly List<string> Messages = new List<string>();
 
@@ -80,12 +83,14 @@ namespace Torvoza.Wms.Tests
 
         public T Run<T>(Func<T> func)
         {
-            return (T)Form.Invoke(func);
+            T result = (T)Form.Invoke(func);
+            if (_answerFailure != null) throw new InvalidOperationException("A dialog could not be answered", _answerFailure);
+            return result;
         }
 
         public void Run(Action action)
         {
-            Form.Invoke(action);
+            Run(() => { action(); return true; });
         }
 
         public static void WaitFor(Func<bool> condition)
@@ -142,19 +147,48 @@ namespace Torvoza.Wms.Tests
             Run(() => ((ComboBox)Get<ComboBoxEdit>("cboType").Controls[0]).SelectedIndex = index);
         }
 
+        /// <summary>In Edit: chooses the type, picks the warehouse (F4) and then the instruction from its list.</summary>
+        public void LoadInstruction(int typeIndex, string warehouseNo, string idColumn, string billID, List<string> listed = null)
+        {
+            ChooseType(typeIndex);
+            AnswerPick("Warehouse_No", warehouseNo);
+            Press(Get<SelectControl>("selWarehouse_No"), Keys.F4);
+            AnswerPick(idColumn, billID, listed);
+            ClickButton(Get<ButtonEdit>("beWMS_DeliveryAdvice"));
+        }
+
+        /// <summary>Scans every box of the instruction loaded.</summary>
+        public void ScanAll()
+        {
+            foreach (string boxNo in Run(() => ((DataTable)Get<GridControl>("devGridControl1").DataSource).Rows.Cast<DataRow>().Select(r => (string)r["BoxNo"]).Distinct().ToArray()))
+            {
+                Run(() => Get<TextEdit>("txtBoxNo").Text = boxNo);
+                Press(Get<TextEdit>("txtBoxNo"), Keys.Enter);
+            }
+        }
+
         public void Answer(DialogResult result)
         {
             Answer(f => AllControls(f).OfType<Button>().First(b => b.DialogResult == result).PerformClick());
         }
 
-        /// <summary>Answers a SelectForm with the row whose column has the value.</summary>
-        public void AnswerPick(string column, string value)
+        /// <summary>
+        /// Answers a SelectForm with the row whose column has the value, or closes it when value is
+        /// null; listed, when given, receives that column of every row listed.
+        /// </summary>
+        public void AnswerPick(string column, string value, List<string> listed = null)
         {
             Answer(f =>
             {
                 DataGridView grid = AllControls(f).OfType<DataGridView>().First();
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column]) == value);
-                grid.CurrentCell = row.Cells[0];
+                DataGridViewRow[] rows = grid.Rows.Cast<DataGridViewRow>().ToArray();
+                if (listed != null) listed.AddRange(rows.Select(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column])));
+                if (value == null)
+                {
+                    f.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                grid.CurrentCell = rows.First(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column]) == value).Cells[0];
                 AllControls(f).OfType<Button>().First(b => b.Text == "确定").PerformClick();
             });
         }
@@ -184,8 +218,16 @@ namespace Torvoza.Wms.Tests
                 }
                 Action<Form> answer = null;
                 lock (_answers) if (_answers.Count > 0) answer = _answers.Dequeue();
-                if (answer != null) answer(dialog);
-                else AllControls(dialog).OfType<Button>().First().PerformClick();
+                try
+                {
+                    if (answer != null) answer(dialog);
+                    else AllControls(dialog).OfType<Button>().First().PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    _answerFailure = ex;
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
             }
         }
 
