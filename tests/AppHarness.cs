@@ -47,10 +47,18 @@ namespace Torvoza.Wms.Tests
         private static BlockingCollection<Action> StartUiThread()
         {
             BlockingCollection<Action> work = new BlockingCollection<Action>();
-            Thread thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                // Mono's context posts to the thread that first made one; this must be that thread.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                ready.Set();
+                foreach (Action action in work.GetConsumingEnumerable()) action();
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
+            ready.WaitOne();
             return work;
         }
 

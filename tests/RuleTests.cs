@@ -55,15 +55,20 @@ namespace Torvoza.Wms.Tests
         [Fact]
         public void Toolbar_EnablesNoItemTheUserHasNoRightTo()
         {
-            File.Delete(DbHelper.DatabaseFile);
-            AccessRightManager.Init("NOBODY");
-            ToolbarManager manager = new ToolbarManager(new Bar(), new ImageList(), new Bar());
-            AccessRightManager.SetAccessRight(manager, "WMS_DeliveryByDeliveryAdvice");
-            manager.InitToolbar(new[] { ToolbarItems.EDIT, ToolbarItems.SAVE, ToolbarItems.EXIT }, new ToolbarItems[0]);
-            manager.SetBarItemStatus(FormBill.EditStatus.Edit);
+            using (AppHarness app = new AppHarness())
+            {
+                app.Run(() =>
+                {
+                    AccessRightManager.Init("NOBODY");
+                    ToolbarManager manager = new ToolbarManager(new Bar(), new ImageList(), new Bar());
+                    AccessRightManager.SetAccessRight(manager, "WMS_DeliveryByDeliveryAdvice");
+                    manager.InitToolbar(new[] { ToolbarItems.EDIT, ToolbarItems.SAVE, ToolbarItems.EXIT }, new ToolbarItems[0]);
+                    manager.SetBarItemStatus(FormBill.EditStatus.Edit);
 
-            Assert.False(manager.GetBarItem(ToolbarItems.SAVE).Enabled);
-            Assert.False(manager.GetBarItem(ToolbarItems.EXIT).Enabled);
+                    Assert.False(manager.GetBarItem(ToolbarItems.SAVE).Enabled);
+                    Assert.False(manager.GetBarItem(ToolbarItems.EXIT).Enabled);
+                });
+            }
         }
     }
 }
