@@ -21,8 +21,8 @@ namespace Torvoza.Wms.Tests
                 {
                     Assert.Equal("按发货计划发货", app.Form.Text);
                     Assert.Equal(FormBill.EditStatus.Browse, app.Form.CurrentEditStatus);
-                    Assert.Equal(new[] { "编辑(&E)", "保存(&S)", "撤消(&C)", "退出(&X)" },
-                        app.Get<ToolStrip>("barNavigation").Items.OfType<ToolStripButton>().Select(i => i.Text).ToArray());
+                    Assert.Equal("编辑(&E)|保存(&S),撤消(&C)|退出(&X)", string.Join(",", app.Get<ToolStrip>("barNavigation").Items.Cast<ToolStripItem>()
+                        .Select(i => i is ToolStripSeparator ? "|" : i.Text)).Replace(",|,", "|"));
                     Assert.Equal(new[] { true, false, false, true },
                         app.Get<ToolStrip>("barNavigation").Items.OfType<ToolStripButton>().Select(i => i.Enabled).ToArray());
                     Assert.Equal("1-发货计划", app.Get<ComboBoxEdit>("cboType").Text);

@@ -127,7 +127,7 @@ namespace DevExpress.XtraEditors
                 btn.Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right;
                 btn.Width = 22;
                 btn.TabStop = false;
-                btn.Text = editorButton.Kind == ButtonPredefines.Combo ? "▼" : (editorButton.Caption == "" ? "…" : editorButton.Caption);
+                btn.Text = editorButton.Kind == ButtonPredefines.Combo ? "v" : (editorButton.Caption == "" ? "..." : editorButton.Caption);
                 btn.Click += (s, e) => RaiseButtonClick(editorButton);
                 editorButton.Control = btn;
                 Controls.Add(btn);
