@@ -65,10 +65,11 @@ INSERT INTO Bill VALUES ('DA003', 1, 'M-DA003', '2026-12-03', 'W02', 'C01', NULL
 INSERT INTO Bill VALUES ('DA004', 1, 'M-DA004', '2026-12-04', 'W01', 'C01', NULL, NULL, NULL, NULL, NULL, 1);
 INSERT INTO Bill VALUES ('DA005', 1, 'M-DA005', '2026-12-05', 'W01', 'C02', NULL, NULL, NULL, NULL, NULL, 0);
 INSERT INTO Bill VALUES ('DA006', 1, 'M-DA006', '2026-11-20', 'W01', 'C01', NULL, NULL, NULL, NULL, NULL, 2);
--- Sorting bills; SO003's customer C03 is closed past its date.
+-- Sorting bills; SO003's customer C03 is closed past its date; SO004 ships without boxes.
 INSERT INTO Bill VALUES ('SO001', 2, 'M-SO001', '2026-12-02', 'W01', 'C01', NULL, NULL, NULL, NULL, NULL, 0);
 INSERT INTO Bill VALUES ('SO002', 2, 'M-SO002', '2026-12-03', 'W02', 'C02', NULL, NULL, NULL, NULL, NULL, 0);
 INSERT INTO Bill VALUES ('SO003', 2, 'M-SO003', '2026-12-04', 'W01', 'C03', NULL, NULL, NULL, NULL, NULL, 0);
+INSERT INTO Bill VALUES ('SO004', 2, 'M-SO004', '2026-12-05', 'W02', 'C02', NULL, NULL, NULL, NULL, NULL, 0);
 -- Transfer-out bills; AO003 needs more G03 than W03 has left over PR002's need.
 INSERT INTO Bill VALUES ('AO001', 3, 'M-AO001', '2026-12-02', 'W01', NULL, 'W02', NULL, '内部结算', NULL, NULL, 0);
 INSERT INTO Bill VALUES ('AO002', 3, 'M-AO002', '2026-12-03', 'W02', NULL, 'W03', NULL, '内部结算', NULL, NULL, 0);
@@ -91,6 +92,7 @@ INSERT INTO BillDetail VALUES ('SO001', 'G01', 2, 1);
 INSERT INTO BillDetail VALUES ('SO001', 'G02', 1, 1);
 INSERT INTO BillDetail VALUES ('SO002', 'G02', 3, 2);
 INSERT INTO BillDetail VALUES ('SO003', 'G01', 1, 1);
+INSERT INTO BillDetail VALUES ('SO004', 'G01', 2, 1);
 INSERT INTO BillDetail VALUES ('AO001', 'G01', 1, 1);
 INSERT INTO BillDetail VALUES ('AO002', 'G02', 1, 2);
 INSERT INTO BillDetail VALUES ('AO003', 'G03', 1, 3);

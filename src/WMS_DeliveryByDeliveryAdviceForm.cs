@@ -659,6 +659,8 @@ namespace Torvoza.Wms
 
                 this.devGridView1.PopulateColumns();
                 GenericCommon.GridViewSetCaption(this.devGridView1, "", new string[] { "BoxNo", "Manual_ID", "Quantity", "Weight", "CheckBoxNo" }, new string[] { "箱号", "手工号", "数量", "重量", "校验箱号" });
+                this.devGridView1.Columns["Weight"].SummaryItem.SummaryType = SummaryItemType.Sum;
+                this.devGridView1.Columns["Quantity"].SummaryItem.SummaryType = SummaryItemType.Sum;
                
                 // The total weight is read from the grid's Weight footer sum.
                 this.txtWeight.Text = ConvertService.ConvertToString(this.devGridView1.Columns["Weight"].SummaryItem.SummaryValue);
@@ -707,7 +709,7 @@ namespace Torvoza.Wms
                 }
             }
             this._dsDelivery.Clear();
-            this.devGridControl1.DataSource = null;
+            this.devGridControl1.DataSource = this._dsDelivery.Tables["Boxes"];
         }
 
         private void beWMS_DeliveryAdvice_ButtonClick(object sender, ButtonPressedEventArgs e)

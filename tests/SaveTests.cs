@@ -55,7 +55,7 @@ namespace Torvoza.Wms.Tests
                 {
                     Assert.Equal(FormBill.EditStatus.Browse, app.Form.CurrentEditStatus);
                     Assert.Equal("", app.Get<ButtonEdit>("beWMS_DeliveryAdvice").Text);
-                    Assert.Null(app.Get<DevExpress.XtraGrid.GridControl>("devGridControl1").DataSource);
+                    Assert.Empty(((DataTable)app.Get<DevExpress.XtraGrid.GridControl>("devGridControl1").DataSource).Rows);
                 });
                 DataRow delivery = AppHarness.Query("SELECT * FROM Delivery").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { typeIndex + 1L, billID, "SYSTEM", "P01", "S01" },
@@ -64,10 +64,29 @@ namespace Torvoza.Wms.Tests
                 Assert.Equal(billID, freight["DeliveryAdviceID"]);
                 Assert.Equal("汽运", freight["FreightMode"]);
                 Assert.Equal(12.5m, Convert.ToDecimal(freight["FreightCosts"]));
+                Assert.Equal(Convert.ToDecimal(AppHarness.Query("SELECT SUM(Weight) FROM Box WHERE BillID = @p0", billID).Rows[0][0]), Convert.ToDecimal(freight["Weight"]));
                 DataRow log = AppHarness.Query("SELECT * FROM OperateLog").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "保存", billID, "SYSTEM" }, new[] { log["Operate"], log["BillID"], log["UserID"] });
                 Assert.Equal(stockBefore - boxedQty, StockOf("W01"));
                 Assert.DoesNotContain(billID, WMS_Delivery.SelectByID((typeIndex + 1).ToString(), "W01", "", false).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+            }
+        }
+
+        [Fact]
+        public void Save_AfterASave_ShipsAnInstructionWithoutBoxes()
+        {
+            using (AppHarness app = new AppHarness())
+            {
+                app.Click("编辑(&E)");
+                app.LoadInstruction(1, "W01", "SortingID", "SO001");
+                app.ScanAll();
+                app.Click("保存(&S)");
+                app.Click("编辑(&E)");
+                app.LoadInstruction(1, "W02", "SortingID", "SO004");
+                app.Click("保存(&S)");
+
+                Assert.Empty(app.Messages);
+                Assert.Equal(new object[] { "SO001", "SO004" }, AppHarness.Query("SELECT BillID FROM Delivery ORDER BY BillID").Rows.Cast<DataRow>().Select(r => r[0]));
             }
         }
 

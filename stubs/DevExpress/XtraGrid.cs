@@ -136,17 +136,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridOptionsView OptionsView { get; private set; }
 
-        /// <summary>Adds a column for each field of the data source that has none; existing columns keep their settings.</summary>
+        /// <summary>Clears the columns and creates a visible one for each field of the data source; settings of the old columns are lost.</summary>
         public void PopulateColumns()
         {
             DataTable table = GridControl == null ? null : GridControl.DataSource as DataTable;
             if (table == null) return;
+            Columns.Clear();
             foreach (DataColumn dc in table.Columns)
             {
-                if (Columns[dc.ColumnName] == null)
-                {
-                    Columns.Add(new GridColumn { FieldName = dc.ColumnName, Caption = dc.ColumnName, Visible = true });
-                }
+                Columns.Add(new GridColumn { FieldName = dc.ColumnName, Caption = dc.ColumnName, Visible = true });
             }
             Refresh();
         }
