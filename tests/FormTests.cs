@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Torvoza.Wms.Tests
 {
-    /// <summary>Start, edit, type, cancel, exit, the freight tab and the error handler (issue 2).</summary>
+    /// <summary>Start, edit, type, cancel, exit, the freight tab and the error handler.</summary>
     public class FormTests
     {
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Torvoza.Wms.Tests
 {
-    /// <summary>Picking the warehouse, counterpart and instruction, and scanning its boxes (issue 3).</summary>
+    /// <summary>Picking the warehouse, counterpart and instruction, and scanning its boxes.</summary>
     public class PickAndScanTests
     {
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Torvoza.Wms.Tests
 {
-    /// <summary>Saving a delivery: its checks, the quantity comparison, the stock check and the save (issue 4).</summary>
+    /// <summary>Saving a delivery: its checks, the quantity comparison, the stock check and the save.</summary>
     public class SaveTests
     {
         private static string Snapshot()
