@@ -33,8 +33,7 @@ namespace Torvoza.Wms
 
         static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            string caption = "Error";
-            ExceptionManager.ShowMessage(e.Exception.Message, caption, e.Exception.ToString());
+            ExceptionManager.ShowMessage(e.Exception.Message, "Error", e.Exception.ToString());
         }
     }
 }

@@ -190,7 +190,7 @@ namespace Torvoza.Wms
                         // Builds the expression one size column at a time and puts " + " before
                         // every term except the first. A maxSizeCount of 0 leaves the expression
                         // empty.
-                        for (int i = maxSizeCount, j = 1; j <= i; j++)
+                        for (int j = 1; j <= maxSizeCount; j++)
                         {
                             if (j > 1) strExpression += " + ";
                             strExpression += "ISNULL(S" + j.ToString() + ", 0)";
